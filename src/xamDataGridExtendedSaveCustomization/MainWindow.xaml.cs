@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
-using Infragistics.Windows.Controls;
 using Infragistics.Windows;
 using System.Windows.Controls.Primitives;
 
