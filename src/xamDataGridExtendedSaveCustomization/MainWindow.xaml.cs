@@ -31,6 +31,7 @@ namespace xamDataGridExtendedSaveCustomization
             values.Add(50);
 
             this.xamDataGrid1.DataSource = values;
+            SummaryCalculator.Register(SelectedSum);
       
         }
         public static CustomCalculator SelectedSum
